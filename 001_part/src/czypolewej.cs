@@ -1,0 +1,36 @@
+using System;
+using UnityEngine;
+using Random = UnityEngine.Random;
+
+/// <summary>
+/// Left-side blocking flag read by control.dawejlewo.
+/// </summary>
+[Serializable]
+public class czypolewej : MonoBehaviour
+{
+
+    public static bool jestobok;
+
+    public void Start()
+    {
+        jestobok = false;
+    }
+
+    public void OnTriggerEnter(Collider other)
+    {
+
+        // With several overlapping colliders the first exit clears the flag while others still
+        // touch.
+        if (other.gameObject.tag == "przeszkoda" || other.gameObject.tag == "schody" || other.gameObject.tag == "grunt")
+            jestobok = true;
+
+    }
+
+    public void OnTriggerExit(Collider other)
+    {
+
+        if (other.gameObject.tag == "przeszkoda" || other.gameObject.tag == "schody" || other.gameObject.tag == "grunt")
+            jestobok = false;
+    }
+
+}

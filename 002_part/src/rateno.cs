@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class rateno : MonoBehaviour {
+	int zestaw;
+	
+	// Use this for initialization
+	public void Start () {
+		// Cached at Start; a missing key reports set 0.
+		zestaw = PlayerPrefs.GetInt("zestaw");
+	}
+	void OnMouseDown () {
+		
+		if (GoogleAnalytics.instance) { GoogleAnalytics.instance.LogScreen("RFR Rate NO (set " + zestaw.ToString() + ")"); }
+				
+	}
+}
