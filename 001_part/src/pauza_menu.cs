@@ -54,7 +54,7 @@ public class pauza_menu : MonoBehaviour {
 	/// </summary>
 	public virtual void czyallmisjons (){
 	bool bydlo = true;
-	if(gmisje.done1 == bydlo && gmisje.done2 == bydlo && gmisje.done3 == bydlo && game_czyzderzenie.zwiekszono == false) PlayerPrefs.SetInt("zestaw",PlayerPrefs.GetInt("zestaw")+1);
+	if(gmisje.done1 == bydlo && gmisje.done2 == bydlo && gmisje.done3 == bydlo && game_czyzderzenie.SetIncreased == false) PlayerPrefs.SetInt("zestaw",PlayerPrefs.GetInt("zestaw")+1);
 	}
 	
 }
