@@ -180,14 +180,16 @@ public static class Host
 
 	static void Show(GameObject o)
 	{
-		string line = o.name + (o.activeSelf ? "" : " (inactive)");
-		if (o.guiText != null && o.guiText.text != "") line += " text \"" + o.guiText.text + "\"";
-		TextMesh mesh = o.GetComponent<TextMesh>();
-		if (mesh != null && mesh.text != "") line += " mesh \"" + mesh.text + "\"";
-		if (o.animation != null && o.animation.playing != null) line += " plays " + o.animation.playing;
-		if (o.audio != null && o.audio.isPlaying) line += " audio playing";
-		if (o.audio != null && o.audio.mute) line += " muted";
-		if (o.transform.position.x != 0 || o.transform.position.y != 0 || o.transform.position.z != 0) line += " at " + o.transform.position;
-		Console.WriteLine(line + (o.rigidbody != null ? " moving " + o.rigidbody.velocity : ""));
+		List<string> parts = new List<string>();
+		if (!o.activeSelf) parts.Add("inactive");
+		if (o.guiText.text != "") parts.Add("text \"" + o.guiText.text + "\"");
+		if (o.GetComponent<TextMesh>().text != "") parts.Add("mesh \"" + o.GetComponent<TextMesh>().text + "\"");
+		if (o.animation.playing != null) parts.Add("playing " + o.animation.playing);
+		if (o.audio.isPlaying) parts.Add("audio on");
+		if (o.audio.mute) parts.Add("muted");
+		Vector3 at = o.transform.position;
+		if (at.x != 0 || at.y != 0 || at.z != 0) parts.Add("at " + at);
+		if (o.rigidbody != null) parts.Add("moving " + o.rigidbody.velocity);
+		Console.WriteLine(o.name + ": " + string.Join(", ", parts));
 	}
 }
