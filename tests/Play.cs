@@ -17,6 +17,13 @@ public static class Play
 		return Printed(() => Host.Start(file));
 	}
 
+	// Starts in the menu, then plays: the game (level 1) has started when this returns.
+	public static string Game(params string[] prefs)
+	{
+		Start(prefs);
+		return Do("click play", "wait 3");
+	}
+
 	// Runs the commands; returns what they printed.
 	public static string Do(params string[] commands)
 	{
@@ -39,4 +46,6 @@ public static class Play
 	public static string Mesh(string name) { return Obj(name).GetComponent<TextMesh>().text; }
 	public static string Anim(string name) { return Obj(name).animation.playing; }
 	public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
+	public static Vector3 Position(string name) { return Obj(name).transform.position; }
+	public static T Component<T>(string name) where T : Component { return Obj(name).GetComponent<T>(); }
 }
