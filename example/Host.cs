@@ -3,6 +3,7 @@
 extern alias Analytics;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -69,6 +70,7 @@ public static class Host
 	// Starts in the menu, with the saved preferences in that file.
 	public static void Start(string prefs)
 	{
+		CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 		PlayerPrefs.file = prefs;
 		Engine.build = Build;
 		Engine.Load(0);

@@ -21,7 +21,7 @@ namespace UnityEngine
 
 		public bool Play(string animation)
 		{
-			AnimationState state = this[animation];
+			_ = this[animation];
 			playing = animation;
 			Console.WriteLine(name + " plays " + animation);
 			return true;
@@ -83,13 +83,13 @@ namespace UnityEngine
 		public string text = "";
 	}
 
-	public enum RigidbodyConstraints { None = 0, FreezeRotation = 112 }
+	public enum RigidbodyConstraints { None = 0 }
 
 	// No gravity and no collisions: the velocity moves the object each fixed step (mass 1).
 	public class Rigidbody : Component
 	{
 		public Vector3 velocity;
-		public RigidbodyConstraints constraints = RigidbodyConstraints.FreezeRotation;
+		public RigidbodyConstraints constraints;
 		public void AddForce(Vector3 force) { velocity += force * Engine.step; }
 	}
 

@@ -30,7 +30,7 @@ public static class Play
 		return Printed(() => { foreach (string c in commands) Host.Do(c); });
 	}
 
-	static string Printed(Action action)
+	public static string Printed(Action action)
 	{
 		TextWriter was = Console.Out;
 		StringWriter printed = new StringWriter();
@@ -46,6 +46,7 @@ public static class Play
 	public static string Mesh(string name) { return Obj(name).GetComponent<TextMesh>().text; }
 	public static string Anim(string name) { return Obj(name).animation.playing; }
 	public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
+	public static int Count(string printed, string line) { return printed.Split(line).Length - 1; }
 	public static Vector3 Position(string name) { return Obj(name).transform.position; }
 	public static T Component<T>(string name) where T : Component { return Obj(name).GetComponent<T>(); }
 }
