@@ -61,10 +61,7 @@ namespace UnityEngine
 
 	public static class Random
 	{
-		static System.Random numbers = new System.Random();
-		static int seedValue;
-
-		public static int seed { get { return seedValue; } set { seedValue = value; numbers = new System.Random(value); } }
+		static readonly System.Random numbers = new System.Random();
 
 		// The upper bound is left out.
 		public static int Range(int min, int max) { return max > min ? numbers.Next(min, max) : min; }
@@ -82,7 +79,7 @@ namespace UnityEngine
 		public static int sleepTimeout;
 	}
 
-	public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+	public enum TouchPhase { Began, Moved, Stationary }
 
 	public struct Touch
 	{
