@@ -211,8 +211,11 @@ public class EndTests
 	{
 		Play.Game("zestaw=2");
 		if (fall) Play.Obj("ziom").transform.position = new Vector3(0, -1, 10);
-		else biegnie.biegnij = false;
-		if (!fall) Player.velocity = new Vector3(0, 0, 0);
+		else
+		{
+			biegnie.biegnij = false;
+			Player.velocity = new Vector3(0, 0, 0);
+		}
 		Play.Do("wait 1");
 		Assert.True(Play.Obj("ResultsScreen").activeSelf);
 		Assert.True(biegnie.uderzyl);
