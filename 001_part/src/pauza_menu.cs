@@ -49,7 +49,7 @@ public class pauza_menu : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Advances to the next mission set only when all three goals are done and "zwiekszono" is
+	/// Advances to the next mission set only when all three goals are done and "game_czyzderzenie.SetIncreased" is
 	/// still false.
 	/// </summary>
 	public virtual void czyallmisjons (){

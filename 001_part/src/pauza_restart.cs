@@ -46,7 +46,7 @@ public class pauza_restart : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The set advances only if all three goals are done and "zwiekszono" is false.
+	/// The set advances only if all three goals are done and "game_czyzderzenie.SetIncreased" is false.
 	/// </summary>
 	public virtual void czyallmisjons (){
 	bool bydlo = true;
