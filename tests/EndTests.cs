@@ -5,7 +5,6 @@ using Xunit;
 // rest on.
 public class EndTests
 {
-	static Rigidbody Player { get { return Play.Obj("ziom").rigidbody; } }
 	static int Points { get { return (liczpkt.dystans + kasa.fg) * gra_mnoznik.ile; } }
 
 	[Fact]
@@ -54,7 +53,7 @@ public class EndTests
 		Play.Do("enter wykrywaczzderze przepasc", "wait 1", "click koniec_restart", "wait 0.6");
 		Assert.Equal(1, Application.loadedLevel);
 		Assert.False(biegnie.uderzyl);
-		Assert.Equal(5, Player.velocity.z);
+		Assert.Equal(5, Play.Player.velocity.z);
 	}
 
 	[Fact]
@@ -137,7 +136,7 @@ public class EndTests
 	{
 		Play.Game("zestaw=8", "8b=1", "8bl=10000", "8cl=20", "bank=5");
 		Play.Do("enter ziom star", "enter wykrywaczzderze grunt");
-		Player.velocity = new Vector3(0, 0, 5);
+		Play.Player.velocity = new Vector3(0, 0, 5);
 		Play.Do("wait 10");
 		Assert.Equal(55, Play.Pref("bank"));
 		Assert.Equal(10000, Play.Pref("8bl"));
@@ -197,7 +196,7 @@ public class EndTests
 	{
 		Play.Game("zestaw=2");
 		Play.Do("enter wykrywaczzderze " + tag);
-		Player.velocity = new Vector3(0, 0, 5);
+		Play.Player.velocity = new Vector3(0, 0, 5);
 		if (seconds > 0) Play.Do("wait " + (seconds - 0.1f));
 		Assert.Equal(seconds == 0, Play.Obj("ResultsScreen").activeSelf);
 		Play.Do("wait 0.1");
@@ -214,7 +213,7 @@ public class EndTests
 		else
 		{
 			biegnie.biegnij = false;
-			Player.velocity = new Vector3(0, 0, 0);
+			Play.Player.velocity = new Vector3(0, 0, 0);
 		}
 		Play.Do("wait 1");
 		Assert.True(Play.Obj("ResultsScreen").activeSelf);

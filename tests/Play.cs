@@ -47,6 +47,8 @@ public static class Play
 	public static string Anim(string name) { return Obj(name).animation.playing; }
 	public static int Pref(string key) { return PlayerPrefs.GetInt(key); }
 	public static int Count(string printed, string line) { return printed.Split(line).Length - 1; }
+	// The runner's body.
+	public static Rigidbody Player { get { return Obj("ziom").rigidbody; } }
 	public static Vector3 Position(string name) { return Obj(name).transform.position; }
 	public static T Component<T>(string name) where T : Component { return Obj(name).GetComponent<T>(); }
 }

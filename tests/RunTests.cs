@@ -6,17 +6,15 @@ using Xunit;
 // rules that they rest on.
 public class RunTests
 {
-	static Rigidbody Player { get { return Play.Obj("ziom").rigidbody; } }
-
 	[Fact]
 	public void TheRunGoesForwardAndTheCameraFollows()
 	{
 		Play.Game("zestaw=1");
 		Assert.True(Play.Obj("tutorial").activeSelf);
 		Assert.Equal("x1", Play.Text("gra_mnoznik"));
-		Assert.Equal(5, Player.velocity.z);
+		Assert.Equal(5, Play.Player.velocity.z);
 		Play.Do("wait 10.1");
-		Assert.Equal(5.1f, Player.velocity.z, 3);
+		Assert.Equal(5.1f, Play.Player.velocity.z, 3);
 		float z = Play.Position("ziom").z;
 		Assert.Equal(z + 13, Play.Position("kamerapodstawa").z, 3);
 		Assert.InRange(int.Parse(Play.Text("liczpkt")), (int)(z / 2) - 1, (int)(z / 2));
@@ -49,16 +47,16 @@ public class RunTests
 	{
 		Play.Game("zestaw=2");
 		Play.Do("enter game_czygrunt grunt", "touch 200 240", "touch 200 340", "touch 200 440", "lift");
-		Assert.Equal(11, Player.velocity.y, 3);
+		Assert.Equal(11, Play.Player.velocity.y, 3);
 		Assert.Equal("1", Play.Text("skokinapis"));
 		Play.Do("touch 200 240", "touch 100 240", "touch 0 240", "lift", "wait 0.3");
 		Assert.Equal(-2, Play.Position("ziom").x, 3);
 		Play.Do("touch 200 240", "touch 300 240", "touch 399 240", "lift", "wait 0.3");
 		Assert.Equal(0, Play.Position("ziom").x, 3);
-		Player.velocity = new Vector3(0, 0, 5);
+		Play.Player.velocity = new Vector3(0, 0, 5);
 		Assert.Contains("kamerapod plays kamera_slizg", Play.Do("touch 200 240", "touch 200 140", "touch 200 40", "lift"));
 		Assert.True(control.slizga);
-		Assert.Equal(0, Player.velocity.y);
+		Assert.Equal(0, Play.Player.velocity.y);
 	}
 
 	[Fact]
@@ -97,7 +95,7 @@ public class RunTests
 		Assert.Equal("0", Play.Text("megainfocz"));
 		Play.Do("enter ziom jetpack", "hold fly", "wait 1");
 		Assert.Equal("4", Play.Text("jetinfocz"));
-		Assert.True(Player.velocity.y > 0);
+		Assert.True(Play.Player.velocity.y > 0);
 	}
 
 	[Fact]
@@ -155,7 +153,7 @@ public class RunTests
 		if (doubleJump) Play.Do("enter ziom dublejump");
 		game_czygrunt.skokow = left;
 		Play.Do("touch 200 240", "touch 200 440");
-		Assert.Equal(jumps ? 11 : 0, Player.velocity.y, 3);
+		Assert.Equal(jumps ? 11 : 0, Play.Player.velocity.y, 3);
 	}
 
 	[Fact]
@@ -163,7 +161,7 @@ public class RunTests
 	{
 		Play.Game("zestaw=2");
 		Play.Do("touch 200 240", "touch 200 40");
-		Assert.Equal(-12, Player.velocity.y, 3);
+		Assert.Equal(-12, Play.Player.velocity.y, 3);
 		Assert.False(control.slizga);
 	}
 
@@ -232,9 +230,9 @@ public class RunTests
 	public void AHardLandingFlipsTheCamera(float falling, string camera, float after)
 	{
 		Play.Game("zestaw=2");
-		Player.velocity = new Vector3(0, falling, 5);
+		Play.Player.velocity = new Vector3(0, falling, 5);
 		Assert.Contains("kamerapod plays " + camera, Play.Do("enter game_czywysoko grunt"));
-		Assert.Equal(after, Player.velocity.y, 3);
+		Assert.Equal(after, Play.Player.velocity.y, 3);
 	}
 
 	[Fact]
@@ -255,6 +253,6 @@ public class RunTests
 		Play.Game("zestaw=2");
 		game_czygrunt.czygrunt = grounded;
 		Play.Do("stay podciag grunt");
-		Assert.Equal(lift, Player.velocity.y, 3);
+		Assert.Equal(lift, Play.Player.velocity.y, 3);
 	}
 }
