@@ -152,7 +152,7 @@ public static class Host
 		else if (w.Length == 2 && w[0] == "click") { Send(o, "OnMouseDown"); Send(o, "OnMouseUp"); }
 		else if (w.Length == 2 && w[0] == "hold") Send(o, "OnMouseDown");
 		else if (w.Length == 2 && w[0] == "release") Send(o, "OnMouseUp");
-		else if (w.Length == 3 && w[0] == "touch" && float.TryParse(w[1], out x) && float.TryParse(w[2], out y)) { Input.Press(new Vector2(x, y)); Engine.Frame(); }
+		else if ((w.Length == 3 || w.Length == 4 && w[3] == "1") && w[0] == "touch" && float.TryParse(w[1], out x) && float.TryParse(w[2], out y)) { Input.Press(new Vector2(x, y), w.Length - 3); Engine.Frame(); }
 		else if (w.Length == 1 && w[0] == "lift") { Input.Lift(); Engine.Frame(); }
 		else if (w.Length == 3 && (w[0] == "enter" || w[0] == "exit" || w[0] == "stay")) Contact(o, w[0], w[2]);
 		else if (w.Length == 2 && w[0] == "wait" && float.TryParse(w[1], out x))

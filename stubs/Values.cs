@@ -95,13 +95,12 @@ namespace UnityEngine
 		public static int touchCount { get { return touches.Count; } }
 		public static Touch GetTouch(int index) { return touches[index]; }
 
-		// A finger down at, or moved to, a screen point (stand-in only): Began for one frame, then
-		// Moved, and Stationary once a frame has seen it.
-		public static void Press(Vector2 at)
+		// A finger (0 the first, 1 a second one) down at, or moved to, a screen point (stand-in
+		// only): Began for one frame, then Moved, and Stationary once a frame has seen it.
+		public static void Press(Vector2 at, int finger = 0)
 		{
-			TouchPhase phase = touches.Count == 0 ? TouchPhase.Began : TouchPhase.Moved;
-			touches.Clear();
-			touches.Add(new Touch { position = at, phase = phase });
+			Touch touch = new Touch { position = at, phase = touches.Count > finger ? TouchPhase.Moved : TouchPhase.Began };
+			if (touches.Count > finger) touches[finger] = touch; else touches.Add(touch);
 		}
 
 		public static void Lift() { touches.Clear(); }

@@ -187,7 +187,6 @@ public class EndTests
 		Assert.Equal(Points, Play.Component<game_czyzderzenie>("wykrywaczzderze").pktrobocze);
 	}
 
-	// The body is kept moving, so that the stall check does not end the run first.
 	[Theory]
 	[InlineData("przepasc", 0)]
 	[InlineData("przeszkoda", 3)]
@@ -196,7 +195,6 @@ public class EndTests
 	{
 		Play.Game("zestaw=2");
 		Play.Do("enter wykrywaczzderze " + tag);
-		Play.Player.velocity = new Vector3(0, 0, 5);
 		if (seconds > 0) Play.Do("wait " + (seconds - 0.1f));
 		Assert.Equal(seconds == 0, Play.Obj("ResultsScreen").activeSelf);
 		Play.Do("wait 0.1");
@@ -218,6 +216,18 @@ public class EndTests
 		Play.Do("wait 1");
 		Assert.True(Play.Obj("ResultsScreen").activeSelf);
 		Assert.True(biegnie.uderzyl);
+	}
+
+	// After the gap the body falls below 0, where the stall check sees it.
+	[Fact]
+	public void AFallIntoAGapEndsTheRunOnce()
+	{
+		Play.Game("zestaw=2", "recdistancetotal=100");
+		string printed = Play.Do("wait 4", "enter wykrywaczzderze przepasc");
+		Play.Obj("ziom").transform.position = new Vector3(0, -1, Play.Position("ziom").z);
+		printed += Play.Do("wait 3");
+		Assert.Equal(1, Play.Count(printed, "ResultsScreen plays wyniki"));
+		Assert.Equal(100 + liczpkt.dystans, Play.Pref("recdistancetotal"));
 	}
 
 	[Fact]

@@ -81,6 +81,23 @@ public class RunTests
 		Assert.Contains("kolo", Play.Do("enter TriggerLogger grunt"));
 	}
 
+	// Onto the next roof: its piece is entered before the last one is left.
+	[Fact]
+	public void TheNextRoofKeepsThePlayerOnTheGround()
+	{
+		Play.Game("zestaw=2");
+		string[] step = { "enter game_czygrunt grunt", "enter game_czywysoko grunt" };
+		Play.Do(step);
+		string printed = Play.Do(step) + Play.Do("exit game_czygrunt grunt", "exit game_czywysoko grunt");
+		Assert.DoesNotContain("rekap_schowaj", printed);
+		Assert.True(game_czygrunt.czygrunt);
+		Assert.True(game_czywysoko.dotklo);
+		Assert.False(Play.Obj("ziom").audio.mute);
+		Play.Do("exit game_czygrunt grunt", "exit game_czywysoko grunt");
+		Assert.False(game_czygrunt.czygrunt);
+		Assert.False(game_czywysoko.dotklo);
+	}
+
 	[Fact]
 	public void PickUpsCountAndPowerUpsRunOut()
 	{
@@ -117,6 +134,24 @@ public class RunTests
 		Assert.Equal(0, Play.Position("ziom").x);
 	}
 
+	// The first finger holds the fly button in the right fifth; the second drags the stick.
+	[Fact]
+	public void ASecondFingerDrivesTheStickBesideOneInTheRightFifth()
+	{
+		Play.Game("zestaw=2");
+		Play.Do("touch 700 240", "touch 200 240 1", "touch 0 240 1", "lift", "wait 0.3");
+		Assert.Equal(-2, Play.Position("ziom").x, 3);
+	}
+
+	[Fact]
+	public void TwoQuickLaneChangesMoveTwoWholeLanes()
+	{
+		Play.Game("zestaw=2");
+		Play.Do("touch 200 240", "touch 0 240", "lift", "touch 200 240", "touch 0 240", "lift", "wait 0.5");
+		Assert.Equal(-4, Play.Position("ziom").x, 3);
+		Assert.Equal(8, Play.Component<control>("joypole").pozycja);
+	}
+
 	[Fact]
 	public void NothingMovesAfterACrash()
 	{
@@ -143,6 +178,19 @@ public class RunTests
 		Assert.Equal(lane, Play.Component<control>("joypole").pozycja);
 	}
 
+	// The sensor touches two obstacles and leaves one of them.
+	[Theory]
+	[InlineData("czypolewej", 0)]
+	[InlineData("czypoprawej", 399)]
+	public void ASideStaysBlockedWhileAnotherObstacleTouches(string side, int x)
+	{
+		Play.Game("zestaw=2");
+		Play.Do("enter " + side + " przeszkoda", "enter " + side + " grunt", "exit " + side + " grunt");
+		Play.Do("touch 200 240", "touch " + x + " 240", "lift", "wait 0.3");
+		Assert.Equal(0, Play.Position("ziom").x, 3);
+		Assert.Equal(10, Play.Component<control>("joypole").pozycja);
+	}
+
 	[Theory]
 	[InlineData(false, 2, false)]
 	[InlineData(true, 1, true)]
@@ -154,6 +202,17 @@ public class RunTests
 		game_czygrunt.skokow = left;
 		Play.Do("touch 200 240", "touch 200 440");
 		Assert.Equal(jumps ? 11 : 0, Play.Player.velocity.y, 3);
+	}
+
+	// A ground jump without double jump leaves no air jumps for one picked up later.
+	[Fact]
+	public void AJumpWithoutDoubleJumpStoresNoAirJumps()
+	{
+		Play.Game("zestaw=2", "dubleczas=10");
+		game_czygrunt.skokow = 0;
+		Play.Do("enter game_czygrunt grunt", "touch 200 240", "touch 200 440", "lift", "exit game_czygrunt grunt", "enter ziom dublejump");
+		Play.Do("touch 200 240", "touch 200 440");
+		Assert.Equal(11, Play.Player.velocity.y, 3);
 	}
 
 	[Fact]

@@ -41,9 +41,9 @@ public class joy_kamera : UnityEngine.MonoBehaviour {
     }
     public virtual void Update() {
         UnityEngine.Vector3 delta;
-        // Touches in the rightmost fifth of the screen (x at or beyond width / 1.25) are ignored
-        // here and never move the joystick.
-        if (UnityEngine.Input.touchCount > 0 && !(UnityEngine.Input.GetTouch(0).position.x >= UnityEngine.Screen.width / 1.25f)) {
+        // The touch that drives the stick (touch 1 when two are down) is ignored here while it is
+        // in the rightmost fifth of the screen (x at or beyond width / 1.25).
+        if (UnityEngine.Input.touchCount > 0 && !(UnityEngine.Input.GetTouch(UnityEngine.Input.touchCount > 1 ? 1 : 0).position.x >= UnityEngine.Screen.width / 1.25f)) {
             // The screen-pixel delta is turned into viewport units so it matches the 0..1 bounds
             // that joy_pole.ustaw writes into minX..maxY.
             delta = GetClampedMousePosition() - lastMousePosition;

@@ -65,7 +65,7 @@ public class control : MonoBehaviour
     {
 
         // Ten steps of 0.2 move the player 2 units sideways.
-        for (i = 1; i < 11; i++)
+        for (byte i = 1; i < 11; i++)
         {
             float x = ziom.transform.localPosition.x - 0.1f * 2;
             Vector3 localPosition = ziom.transform.localPosition;
@@ -84,7 +84,7 @@ public class control : MonoBehaviour
     public System.Collections.IEnumerator odbijlewo2()
     {
 
-        for (i = 1; i < 3; i++)
+        for (byte i = 1; i < 3; i++)
         {
             float x = ziom.transform.localPosition.x - 0.12f;
             Vector3 localPosition = ziom.transform.localPosition;
@@ -93,8 +93,7 @@ public class control : MonoBehaviour
             yield return new WaitForSeconds(0.02f);
         }
 
-        // The shared field i is also the loop counter of the other movement coroutines.
-        for (i = 1; i < 3; i++)
+        for (byte i = 1; i < 3; i++)
         {
             float x = ziom.transform.localPosition.x + 0.12f;
             Vector3 localPosition2 = ziom.transform.localPosition;
@@ -125,7 +124,7 @@ public class control : MonoBehaviour
 
     public System.Collections.IEnumerator dawejprawo2()
     {
-        for (i = 1; i < 11; i++)
+        for (byte i = 1; i < 11; i++)
         {
             float x = ziom.transform.localPosition.x + 0.1f * 2;
             Vector3 localPosition = ziom.transform.localPosition;
@@ -137,7 +136,7 @@ public class control : MonoBehaviour
     }
     public System.Collections.IEnumerator odbijprawo2()
     {
-        for (i = 1; i < 3; i++)
+        for (byte i = 1; i < 3; i++)
         {
             float x = ziom.transform.localPosition.x + 0.12f;
             Vector3 localPosition = ziom.transform.localPosition;
@@ -146,7 +145,7 @@ public class control : MonoBehaviour
             yield return new WaitForSeconds(0.02f);
         }
 
-        for (i = 1; i < 3; i++)
+        for (byte i = 1; i < 3; i++)
         {
             float x = ziom.transform.localPosition.x - 0.12f;
             Vector3 localPosition2 = ziom.transform.localPosition;
@@ -183,8 +182,8 @@ public class control : MonoBehaviour
                 if (kasa.dublejump == x || kasa.jetpack == x)
                     StartCoroutine(czywysokiskok());
 
-            // skokow is a byte; decrementing it at 0 wraps to 255.
-            game_czygrunt.skokow--;
+            // skokow is a byte, so it is only lowered above 0.
+            if (game_czygrunt.skokow > 0) game_czygrunt.skokow--;
             gmisje.skoki++;
             skokinapis.guiText.text = gmisje.skoki.ToString();
         }

@@ -19,12 +19,16 @@ public class czykameraup : MonoBehaviour
 
 
         if (other.gameObject.tag == "schody")
+        {
             kameradogory.animation.Play("kamerawgore_start");
+            czekaj = false;
+        }
 
     }
 
     /// <summary>
-    /// czekaj keeps the stop animation from replaying more than once within 2 seconds.
+    /// czekaj keeps the stop animation from replaying more than once within 2 seconds, unless a
+    /// start has played since.
     /// </summary>
     public System.Collections.IEnumerator OnTriggerExit(Collider other)
     {

@@ -10,6 +10,8 @@ public class czypolewej : MonoBehaviour
 {
 
     public static bool jestobok;
+    // How many obstacle, stairs and ground colliders touch the sensor now.
+    int ileobok;
 
     public void Start()
     {
@@ -19,10 +21,9 @@ public class czypolewej : MonoBehaviour
     public void OnTriggerEnter(Collider other)
     {
 
-        // With several overlapping colliders the first exit clears the flag while others still
-        // touch.
+        // With several overlapping colliders the flag stays set until the last one is left.
         if (other.gameObject.tag == "przeszkoda" || other.gameObject.tag == "schody" || other.gameObject.tag == "grunt")
-            jestobok = true;
+            jestobok = ++ileobok > 0;
 
     }
 
@@ -30,7 +31,7 @@ public class czypolewej : MonoBehaviour
     {
 
         if (other.gameObject.tag == "przeszkoda" || other.gameObject.tag == "schody" || other.gameObject.tag == "grunt")
-            jestobok = false;
+            jestobok = --ileobok > 0;
     }
 
 }

@@ -18,6 +18,8 @@ public class game_czygrunt : MonoBehaviour
     public AudioSource wieje;
     public byte i;
     public static byte skokow;
+    // How many ground and stairs colliders touch the sensor now.
+    int ilegrunt;
     public AudioSource biegglos;
 
     public void Start()
@@ -37,7 +39,7 @@ public class game_czygrunt : MonoBehaviour
         if (!biegnie.uderzyl)
             if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")
             {
-                czygrunt = true;
+                czygrunt = ++ilegrunt > 0;
                 StartCoroutine(niewiej());
                 // Refills to 2 jumps only with double jump; otherwise skokow keeps its value.
                 if (kasa.dublejump == x)
@@ -55,7 +57,8 @@ public class game_czygrunt : MonoBehaviour
     public void OnTriggerExit(Collider other)
     {
 
-        if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")
+        // Only leaving the last ground or stairs collider leaves the ground.
+        if ((other.gameObject.tag == "grunt" || other.gameObject.tag == "schody") && --ilegrunt <= 0)
         {
             czygrunt = false;
             StartCoroutine(wiej());

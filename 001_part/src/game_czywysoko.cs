@@ -13,6 +13,8 @@ public class game_czywysoko : MonoBehaviour
     public GameObject kamerapod;
     public GameObject kameramegaskok;
     public static bool dotklo;
+    // How many ground and stairs colliders touch the sensor now.
+    int ilegrunt;
     public AudioClip fikolek;
 
     public void OnTriggerEnter(Collider other)
@@ -30,7 +32,7 @@ public class game_czywysoko : MonoBehaviour
 
             }
 
-            dotklo = true;
+            dotklo = ++ilegrunt > 0;
 
 
             // Falling faster than 10 units/s down counts as a hard landing and gives a small
@@ -52,7 +54,7 @@ public class game_czywysoko : MonoBehaviour
     {
 
         if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")
-            dotklo = false;
+            dotklo = --ilegrunt > 0;
     }
 
     public System.Collections.IEnumerator kamerastopskok()

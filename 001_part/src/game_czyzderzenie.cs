@@ -115,7 +115,10 @@ public class game_czyzderzenie : MonoBehaviour
 	public virtual IEnumerator  OnTriggerEnter ( Collider other  )  {
 		if (other.gameObject.tag == "przeszkoda" || other.gameObject.tag == "grunt" || other.gameObject.tag == "schody" || other.gameObject.tag == "murek" || other.gameObject.tag == "rury")
 		{
-			if(!wychodze) {
+			// Only the first hit of a run counts; zderzenie also keeps WatchForCrash from ending
+			// the run before the wait below is over.
+			if(!wychodze && !zderzenie) {
+				zderzenie = true;
 				biegnie.biegnij = false;
 				biegnie.uderzyl = true;
 				reklamago();
@@ -157,8 +160,7 @@ public class game_czyzderzenie : MonoBehaviour
 					yield return new WaitForSeconds(3);
 				else
 					yield return new WaitForSeconds(8);
-				// During the wait, another path may have shown the results or wychodze may have
-				// been set. Either one cancels this call.
+				// During the wait, wychodze may have been set, which cancels this call.
 				if(!ResultsShown && !wychodze)
 					StartCoroutine_Auto( koniec() );
 			}
@@ -172,8 +174,10 @@ public class game_czyzderzenie : MonoBehaviour
 			biegnie.biegnij = false;
 			biegnie.uderzyl = true;
 			reklamago();
-			if(!ResultsShown && !wychodze)
+			// A run that has already ended is not ended again, here or by WatchForCrash.
+			if(!ResultsShown && !wychodze && !zderzenie)
 				StartCoroutine_Auto( koniec() );
+			zderzenie = true;
 		}
 		
 	}//end of OnTriggerEnter()
@@ -186,7 +190,7 @@ public class game_czyzderzenie : MonoBehaviour
 			// This is checked once per second. Moving forward less than 0.5 units in that second
 			// counts as a stall; for example, z going from 100.0 to 100.3 ends the run. A y below
 			// 0 counts as a fall.
-			if(gracz.transform.position.z - temp < 0.5f || gracz.transform.position.y < 0)
+			if(!zderzenie && (gracz.transform.position.z - temp < 0.5f || gracz.transform.position.y < 0))
 			{
 				biegnie.biegnij = false;
 				biegnie.uderzyl = true;

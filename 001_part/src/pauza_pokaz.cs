@@ -22,17 +22,18 @@ public class pauza_pokaz : MonoBehaviour {
 	black.SetActive(true);
 	ziom.audio.mute = true;
 	(wykrywaczzderze.GetComponent(typeof(game_czyzderzenie)) as game_czyzderzenie).upmisje();
+		// upmisje shows only the labels that ustawreszty rewrites; a hidden one gets no suffix.
 		ustawreszty();
-		left1.guiText.text += " left";
-		left2.guiText.text += " left";
-		left3.guiText.text += " left";
+		if(left1.activeSelf) left1.guiText.text += " left";
+		if(left2.activeSelf) left2.guiText.text += " left";
+		if(left3.activeSelf) left3.guiText.text += " left";
 		// The remaining counts are written a second time after a short delay, so the goal values
 		// have time to settle after upmisje.
 		yield return new WaitForSeconds (0.17f);
 		ustawreszty();
-		left1.guiText.text += " left";
-		left2.guiText.text += " left";
-		left3.guiText.text += " left";
+		if(left1.activeSelf) left1.guiText.text += " left";
+		if(left2.activeSelf) left2.guiText.text += " left";
+		if(left3.activeSelf) left3.guiText.text += " left";
 	Time.timeScale = 0;
 	}
 	
