@@ -4,7 +4,7 @@ public class gra_mnoznik : UnityEngine.MonoBehaviour {
     public static int ile;
     public virtual void Start() {
         ile = UnityEngine.PlayerPrefs.GetInt("zestaw");
-        ((UnityEngine.Component)this).gameObject.guiText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("x", UnityEngine.PlayerPrefs.GetInt("zestaw").ToString());
+        gameObject.guiText.text = Boo.Lang.Runtime.RuntimeServices.op_Addition("x", UnityEngine.PlayerPrefs.GetInt("zestaw").ToString());
     }
 }
 
@@ -35,8 +35,8 @@ public class joy_kamera : UnityEngine.MonoBehaviour {
     public virtual UnityEngine.Vector3 GetClampedMousePosition() {
         // With one touch, touch 0 drives the stick; with two, touch 1 does. A touch in the right
         // fifth of the screen leaves mousePosition at its last value.
-        if (UnityEngine.Input.touchCount == 1) if (!(UnityEngine.Input.GetTouch(0).position.x >= UnityEngine.Screen.width / 1.25f)) mousePosition = (UnityEngine.Vector3)UnityEngine.Input.GetTouch(0).position;
-        if (UnityEngine.Input.touchCount > 1) if (!(UnityEngine.Input.GetTouch(1).position.x >= UnityEngine.Screen.width / 1.25f)) mousePosition = (UnityEngine.Vector3)UnityEngine.Input.GetTouch(1).position;
+        if (UnityEngine.Input.touchCount == 1) if (!(UnityEngine.Input.GetTouch(0).position.x >= UnityEngine.Screen.width / 1.25f)) mousePosition = UnityEngine.Input.GetTouch(0).position;
+        if (UnityEngine.Input.touchCount > 1) if (!(UnityEngine.Input.GetTouch(1).position.x >= UnityEngine.Screen.width / 1.25f)) mousePosition = UnityEngine.Input.GetTouch(1).position;
         return mousePosition;
     }
     public virtual void Update() {
@@ -48,13 +48,13 @@ public class joy_kamera : UnityEngine.MonoBehaviour {
             // that joy_pole.ustaw writes into minX..maxY.
             delta = GetClampedMousePosition() - lastMousePosition;
             delta = UnityEngine.Camera.main.ScreenToViewportPoint(delta);
-            if (!biegnie.uderzyl && !stop) ((UnityEngine.Component)this).transform.position = ((UnityEngine.Component)this).transform.position + delta;
-            position = ((UnityEngine.Component)this).transform.position;
+            if (!biegnie.uderzyl && !stop) transform.position = transform.position + delta;
+            position = transform.position;
             // The clamp keeps the knob inside the box set on touch-down; the thresholds below rely
             // on position staying within min..max.
             position.x = UnityEngine.Mathf.Clamp(position.x, minX, maxX);
             position.y = UnityEngine.Mathf.Clamp(position.y, minY, maxY);
-            ((UnityEngine.Component)this).transform.position = position;
+            transform.position = position;
             // lastMousePosition is refreshed after moving so the next frame only adds the new
             // motion, not the whole drag again.
             lastMousePosition = GetClampedMousePosition();
@@ -67,26 +67,26 @@ public class joy_kamera : UnityEngine.MonoBehaviour {
                     // clears it on the next touch, so one swipe yields at most one action per
                     // direction check.
                     stop = true;
-                    cos = (control)(object)joypole.GetComponent(typeof(control));
+                    cos = (control)joypole.GetComponent(typeof(control));
                     cos.jump();
                 }
                 // Same normalised value as above; near the bottom of the box it exceeds 0.4 and a
                 // slide fires.
                 if (!(((position.y - minY) / (maxY - minY) - 0.5F) * -1 <= 0.4F)) {
                     stop = true;
-                    cos = (control)(object)joypole.GetComponent(typeof(control));
+                    cos = (control)joypole.GetComponent(typeof(control));
                     cos.slizg();
                 }
                 // X is not negated: the left tenth of the box gives less than -0.4 and moves left,
                 // the right tenth moves right.
                 if (!((position.x - minX) / (maxX - minX) - 0.5F >= -0.4F)) {
                     stop = true;
-                    cos = (control)(object)joypole.GetComponent(typeof(control));
+                    cos = (control)joypole.GetComponent(typeof(control));
                     cos.dawejlewo();
                 }
                 if (!((position.x - minX) / (maxX - minX) - 0.5F <= 0.4F)) {
                     stop = true;
-                    cos = (control)(object)joypole.GetComponent(typeof(control));
+                    cos = (control)joypole.GetComponent(typeof(control));
                     cos.dawejprawo();
                 }
             }
@@ -102,12 +102,12 @@ public class joy_pole : UnityEngine.MonoBehaviour {
     public virtual void Update() {
         // Only a touch that begins inside the stick area re-centres the stick; lastMousePosition
         // is seeded so the first delta in joy_kamera is zero.
-        if (UnityEngine.Input.touchCount == 1) if (((UnityEngine.GUIElement)joystik_pole).HitTest((UnityEngine.Vector3)UnityEngine.Input.GetTouch(0).position)) if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began) {
-            joy_kamera.lastMousePosition = (UnityEngine.Vector3)UnityEngine.Input.GetTouch(0).position;
+        if (UnityEngine.Input.touchCount == 1) if (joystik_pole.HitTest(UnityEngine.Input.GetTouch(0).position)) if (UnityEngine.Input.GetTouch(0).phase == UnityEngine.TouchPhase.Began) {
+            joy_kamera.lastMousePosition = UnityEngine.Input.GetTouch(0).position;
             poka();
         }
-        if (UnityEngine.Input.touchCount > 1) if (((UnityEngine.GUIElement)joystik_pole).HitTest((UnityEngine.Vector3)UnityEngine.Input.GetTouch(1).position)) if (UnityEngine.Input.GetTouch(1).phase == UnityEngine.TouchPhase.Began) {
-            joy_kamera.lastMousePosition = (UnityEngine.Vector3)UnityEngine.Input.GetTouch(1).position;
+        if (UnityEngine.Input.touchCount > 1) if (joystik_pole.HitTest(UnityEngine.Input.GetTouch(1).position)) if (UnityEngine.Input.GetTouch(1).phase == UnityEngine.TouchPhase.Began) {
+            joy_kamera.lastMousePosition = UnityEngine.Input.GetTouch(1).position;
             poka();
         }
         // With no fingers down both stick objects are hidden; stop stays as it was until the next
@@ -200,24 +200,24 @@ public class kasa : UnityEngine.MonoBehaviour {
         jetpack = false;
     }
     public virtual void OnTriggerEnter(UnityEngine.Collider other) {
-        if (((UnityEngine.Component)other).gameObject.tag == "kasa") {
+        if (other.gameObject.tag == "kasa") {
             // While megajump is active each coin counts double, and each star gives 100 instead of
             // 50.
             if (megajump) fg += 2; else fg++;
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)other).gameObject);
+            UnityEngine.Object.Destroy(other.gameObject);
             ilekasy.guiText.text = fg.ToString();
-            ((UnityEngine.Component)this).audio.PlayOneShot(kasaaudio);
+            audio.PlayOneShot(kasaaudio);
         }
-        if (((UnityEngine.Component)other).gameObject.tag == "star") {
+        if (other.gameObject.tag == "star") {
             if (megajump) fg += 100; else fg += 50;
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)other).gameObject);
+            UnityEngine.Object.Destroy(other.gameObject);
             ilekasy.guiText.text = fg.ToString();
-            ((UnityEngine.Component)this).audio.PlayOneShot(staraudio);
+            audio.PlayOneShot(staraudio);
             gmisje.gwiazdy++;
         }
-        if (((UnityEngine.Component)other).gameObject.tag == "megajump") {
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)other).gameObject);
-            ((UnityEngine.Component)this).audio.PlayOneShot(cashaudio);
+        if (other.gameObject.tag == "megajump") {
+            UnityEngine.Object.Destroy(other.gameObject);
+            audio.PlayOneShot(cashaudio);
             bonusinfo.guiText.text = "DUBLE CASH!";
             bonusinfo.animation.Play("bonusinfo");
             // Picking the same power-up again while it runs only adds time; the guard below keeps
@@ -225,17 +225,17 @@ public class kasa : UnityEngine.MonoBehaviour {
             megaczas += megaczasplus;
             if (!megajump) StartCoroutine_Auto(megajumpgo());
         }
-        if (((UnityEngine.Component)other).gameObject.tag == "dublejump") {
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)other).gameObject);
-            ((UnityEngine.Component)this).audio.PlayOneShot(dubleaudio);
+        if (other.gameObject.tag == "dublejump") {
+            UnityEngine.Object.Destroy(other.gameObject);
+            audio.PlayOneShot(dubleaudio);
             bonusinfo.guiText.text = "DUBLE JUMP!";
             bonusinfo.animation.Play("bonusinfo");
             dubleczas += dubleczasplus;
             if (!dublejump) StartCoroutine_Auto(dublejumpgo());
         }
-        if (((UnityEngine.Component)other).gameObject.tag == "jetpack") {
-            UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)other).gameObject);
-            ((UnityEngine.Component)this).audio.PlayOneShot(jetaudio);
+        if (other.gameObject.tag == "jetpack") {
+            UnityEngine.Object.Destroy(other.gameObject);
+            audio.PlayOneShot(jetaudio);
             bonusinfo.guiText.text = "JETPACK!";
             bonusinfo.animation.Play("bonusinfo");
             jetczas += jetczasplus;
@@ -254,7 +254,7 @@ public class kasa : UnityEngine.MonoBehaviour {
         megainfocz.guiText.text = megaczas.ToString();
         megainfo.animation.Play("megaczas_poka");
         while (megaczas > 0) {
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            yield return new UnityEngine.WaitForSeconds(1);
             megaczas--;
             megainfocz.guiText.text = megaczas.ToString();
         }
@@ -266,7 +266,7 @@ public class kasa : UnityEngine.MonoBehaviour {
         dubleinfocz.guiText.text = dubleczas.ToString();
         dubleinfo.animation.Play("dubleczas_poka");
         while (dubleczas > 0) {
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            yield return new UnityEngine.WaitForSeconds(1);
             dubleczas--;
             dubleinfocz.guiText.text = dubleczas.ToString();
         }
@@ -287,7 +287,7 @@ public class kasa : UnityEngine.MonoBehaviour {
                 jetczas -= 0.1F;
                 // Below height 60 the push is a steady 200; above it the push is 200 - 2*y, so it
                 // shrinks and at y 100 becomes zero, capping the flight height.
-                if (!(ziom.transform.position.y >= 60)) ziom.rigidbody.AddForce(ziom.transform.up * (float)200); else ziom.rigidbody.AddForce(ziom.transform.up * (200 - ziom.transform.position.y * 2));
+                if (!(ziom.transform.position.y >= 60)) ziom.rigidbody.AddForce(ziom.transform.up * 200); else ziom.rigidbody.AddForce(ziom.transform.up * (200 - ziom.transform.position.y * 2));
                 jetinfocz.guiText.text = (UnityEngine.Mathf.Round(jetczas * 100) / 100).ToString();
             }
         }
@@ -314,10 +314,10 @@ public class kasowaniedomu : UnityEngine.MonoBehaviour {
     }
     public virtual System.Collections.IEnumerator wykryj() {
         while (wykrywac) {
-            yield return new UnityEngine.WaitForSeconds((float)2);
+            yield return new UnityEngine.WaitForSeconds(2);
             // Checked every 2 seconds; the object is destroyed once the player is more than 50
             // units past it on z.
-            if (!(((UnityEngine.Component)this).gameObject.transform.position.z + 50 >= ziom.transform.position.z)) UnityEngine.Object.Destroy((UnityEngine.Object)((UnityEngine.Component)this).gameObject);
+            if (!(gameObject.transform.position.z + 50 >= ziom.transform.position.z)) UnityEngine.Object.Destroy(gameObject);
         }
     }
 }
@@ -329,7 +329,7 @@ public class koniec_menu : UnityEngine.MonoBehaviour {
         czarno.SetActive(true);
         // Time scale is restored first because the game may be paused, and WaitForSeconds would
         // never finish at scale 0.
-        UnityEngine.Time.timeScale = (float)1;
+        UnityEngine.Time.timeScale = 1;
         yield return new UnityEngine.WaitForSeconds(0.6F);
         // Tells the menu scene to skip its intro; menu_play clears the flag again after one
         // second.
@@ -345,7 +345,7 @@ public class koniec_restart : UnityEngine.MonoBehaviour {
     public virtual System.Collections.IEnumerator OnMouseDown() {
         czarno.SetActive(true);
         // Same reason as in koniec_menu: the wait below needs time running.
-        UnityEngine.Time.timeScale = (float)1;
+        UnityEngine.Time.timeScale = 1;
         yield return new UnityEngine.WaitForSeconds(0.6F);
         UnityEngine.Application.LoadLevel(UnityEngine.Application.loadedLevel);
     }
@@ -367,7 +367,7 @@ public class liczpkt : UnityEngine.MonoBehaviour {
             yield return new UnityEngine.WaitForSeconds(0.2F);
             // Distance is half the player's z, truncated to a whole number.
             dystans = (int)(gracz.transform.position.z / 2);
-            ((UnityEngine.Component)this).gameObject.guiText.text = dystans.ToString();
+            gameObject.guiText.text = dystans.ToString();
         }
     }
 }
@@ -402,7 +402,7 @@ public class menu_back : UnityEngine.MonoBehaviour {
             przyciski.animation.Play("menu_przyciski_pokaz");
             // The credits text stays visible for a second so it leaves with the camera animation
             // instead of vanishing at once.
-            yield return new UnityEngine.WaitForSeconds((float)1);
+            yield return new UnityEngine.WaitForSeconds(1);
             creditstext.SetActive(false);
         }
     }
@@ -456,13 +456,13 @@ public class menu_play : UnityEngine.MonoBehaviour {
             UnityEngine.PlayerPrefs.SetInt("zalogowany", 0);
             przyciski.animation.Play("menu_przyciski_intro");
         }
-        yield return new UnityEngine.WaitForSeconds((float)1);
+        yield return new UnityEngine.WaitForSeconds(1);
         UnityEngine.PlayerPrefs.SetInt("wylaczintro", 0);
     }
     public virtual System.Collections.IEnumerator OnMouseDown() {
         bandit.SetActive(true);
-        ((UnityEngine.Component)menumusic).audio.Stop();
-        ((UnityEngine.Component)slender).audio.Play();
+        menumusic.audio.Stop();
+        slender.audio.Play();
         przyciski.animation.Play("menu_przyciski_play");
         kamerabaza.animation.Play("kamera_play");
         // The waits, 3 seconds in all, line up the hands, sound and camera animation before the
@@ -470,7 +470,7 @@ public class menu_play : UnityEngine.MonoBehaviour {
         yield return new UnityEngine.WaitForSeconds(0.5F);
         rece.SetActive(false);
         yield return new UnityEngine.WaitForSeconds(0.9F);
-        ((UnityEngine.Component)this).audio.Play();
+        audio.Play();
         yield return new UnityEngine.WaitForSeconds(1.6F);
         UnityEngine.Application.LoadLevel(1);
     }
@@ -482,9 +482,9 @@ public class menu_rekordy : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject rdistance;
     public UnityEngine.GameObject rtdistance;
     public virtual void Start() {
-        ((UnityEngine.TextMesh)(object)rpoints.GetComponent(typeof(UnityEngine.TextMesh))).text = UnityEngine.PlayerPrefs.GetInt("recpoints").ToString();
-        ((UnityEngine.TextMesh)(object)rdistance.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("recdistance").ToString(), " m");
-        ((UnityEngine.TextMesh)(object)rtdistance.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("recdistancetotal").ToString(), " m");
+        ((UnityEngine.TextMesh)rpoints.GetComponent(typeof(UnityEngine.TextMesh))).text = UnityEngine.PlayerPrefs.GetInt("recpoints").ToString();
+        ((UnityEngine.TextMesh)rdistance.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("recdistance").ToString(), " m");
+        ((UnityEngine.TextMesh)rtdistance.GetComponent(typeof(UnityEngine.TextMesh))).text = Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("recdistancetotal").ToString(), " m");
     }
 }
 

@@ -512,7 +512,7 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public void generujhajs (){
 		
-		skadrzucac = (float)Random.Range(1, 9);
+		skadrzucac = Random.Range(1, 9);
 		
 		while (skadrzucac <= Random.Range(9, 18))
 			{
@@ -529,7 +529,7 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public void generujhajskrotki (){
 		
-		skadrzucac = (float)Random.Range(1, 4);
+		skadrzucac = Random.Range(1, 4);
 		
 		while (skadrzucac <= Random.Range(5, 8))
 			{
@@ -546,7 +546,7 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public void generujhajsschodami (){
 		
-		skadrzucac = (float)Random.Range(1, 9);
+		skadrzucac = Random.Range(1, 9);
 		
 		while (skadrzucac <= Random.Range(9, 24))
 			{
@@ -563,7 +563,7 @@ public class game_generator : MonoBehaviour
 	/// </summary>
 	public void generujhajsschodami2 (){
 		
-		skadrzucac = (float)Random.Range(1, 9);
+		skadrzucac = Random.Range(1, 9);
 		
 		while (skadrzucac <= Random.Range(9, 24))
 			{
