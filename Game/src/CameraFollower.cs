@@ -22,8 +22,7 @@ public class CameraFollower : MonoBehaviour
 	public virtual void Update()
 	{
 		// Only z tracks the player, 13 ahead: player z=100 gives camera z=113.
-		float num = ziom.transform.position.z + 13f;
 		Vector3 position = base.gameObject.transform.position;
-		base.gameObject.transform.position = new Vector3(position.x, position.y, num);
+		base.gameObject.transform.position = new Vector3(position.x, position.y, ziom.transform.position.z + 13f);
 	}
 }

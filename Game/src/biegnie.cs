@@ -42,9 +42,8 @@ public class biegnie : MonoBehaviour
         // velocity.
         if (biegnij)
         {
-            float speed_1 = speed;
             Vector3 vel = rigidbody.velocity;
-            vel.z = speed_1;
+            vel.z = speed;
             rigidbody.velocity = vel;
         }
     }
@@ -52,11 +51,9 @@ public class biegnie : MonoBehaviour
 
     public System.Collections.IEnumerator zwiekszajspeed()
     {
-        bool hh = true;
-
         // The loop ends once biegnij turns false; each pass adds 0.1, so after 100 seconds speed
         // is 6 and audio pitch reaches 1.
-        while (biegnij == hh)
+        while (biegnij)
         {
             yield return new WaitForSeconds(10);
 

@@ -67,9 +67,8 @@ public class control : MonoBehaviour
         // Ten steps of 0.2 move the player 2 units sideways.
         for (byte i = 1; i < 11; i++)
         {
-            float x = ziom.transform.localPosition.x - 0.1f * 2;
             Vector3 localPosition = ziom.transform.localPosition;
-            localPosition.x = x;
+            localPosition.x -= 0.2f;
             ziom.transform.localPosition = localPosition;
             yield return new WaitForSeconds(0.007f);
         }
@@ -86,19 +85,17 @@ public class control : MonoBehaviour
 
         for (byte i = 1; i < 3; i++)
         {
-            float x = ziom.transform.localPosition.x - 0.12f;
             Vector3 localPosition = ziom.transform.localPosition;
-            localPosition.x = x;
+            localPosition.x -= 0.12f;
             ziom.transform.localPosition = localPosition;
             yield return new WaitForSeconds(0.02f);
         }
 
         for (byte i = 1; i < 3; i++)
         {
-            float x = ziom.transform.localPosition.x + 0.12f;
-            Vector3 localPosition2 = ziom.transform.localPosition;
-            localPosition2.x = x;
-            ziom.transform.localPosition = localPosition2;
+            Vector3 localPosition = ziom.transform.localPosition;
+            localPosition.x += 0.12f;
+            ziom.transform.localPosition = localPosition;
             yield return new WaitForSeconds(0.02f);
         }
 
@@ -126,9 +123,8 @@ public class control : MonoBehaviour
     {
         for (byte i = 1; i < 11; i++)
         {
-            float x = ziom.transform.localPosition.x + 0.1f * 2;
             Vector3 localPosition = ziom.transform.localPosition;
-            localPosition.x = x;
+            localPosition.x += 0.2f;
             ziom.transform.localPosition = localPosition;
             yield return new WaitForSeconds(0.007f);
         }
@@ -138,19 +134,17 @@ public class control : MonoBehaviour
     {
         for (byte i = 1; i < 3; i++)
         {
-            float x = ziom.transform.localPosition.x + 0.12f;
             Vector3 localPosition = ziom.transform.localPosition;
-            localPosition.x = x;
+            localPosition.x += 0.12f;
             ziom.transform.localPosition = localPosition;
             yield return new WaitForSeconds(0.02f);
         }
 
         for (byte i = 1; i < 3; i++)
         {
-            float x = ziom.transform.localPosition.x - 0.12f;
-            Vector3 localPosition2 = ziom.transform.localPosition;
-            localPosition2.x = x;
-            ziom.transform.localPosition = localPosition2;
+            Vector3 localPosition = ziom.transform.localPosition;
+            localPosition.x -= 0.12f;
+            ziom.transform.localPosition = localPosition;
             yield return new WaitForSeconds(0.02f);
         }
 
@@ -168,18 +162,15 @@ public class control : MonoBehaviour
 
     public void jump2()
     {
-
-        bool x = true;
-
         // && binds tighter than ||, so a jump is allowed on the ground, or in the air only with
         // double jump and jumps left.
-        if (game_czygrunt.czygrunt == x || kasa.dublejump == x && game_czygrunt.skokow > 0)
+        if (game_czygrunt.czygrunt || kasa.dublejump && game_czygrunt.skokow > 0)
         {
             jumpglos();
             ziom.rigidbody.AddForce(ziom.transform.up * 550);
 
             if (!wysokiskok)
-                if (kasa.dublejump == x || kasa.jetpack == x)
+                if (kasa.dublejump || kasa.jetpack)
                     StartCoroutine(czywysokiskok());
 
             // skokow is a byte, so it is only lowered above 0.
@@ -204,10 +195,7 @@ public class control : MonoBehaviour
     /// </summary>
     public System.Collections.IEnumerator slizg2()
     {
-
-        bool x = true;
-
-        if (game_czygrunt.czygrunt == x && slizga == false)
+        if (game_czygrunt.czygrunt && slizga == false)
         {
 
             slizga = true;
@@ -240,17 +228,16 @@ public class control : MonoBehaviour
     public void bokglos()
     {
 
-        int i2;
         // The upper bound of the int Range is exclusive, so this picks 1..3.
-        i2 = Random.Range(1, 4);
+        int los = Random.Range(1, 4);
 
-        if (i2 == 1)
+        if (los == 1)
             audio.PlayOneShot(bok1);
         else
-        if (i2 == 2)
+        if (los == 2)
             audio.PlayOneShot(bok2);
         else
-        if (i2 == 3)
+        if (los == 3)
             audio.PlayOneShot(bok3);
 
 
@@ -258,33 +245,32 @@ public class control : MonoBehaviour
 
     public void jumpglos()
     {
-        int i3;
         // Picks 1..8, one for each jump clip.
-        i3 = Random.Range(1, 9);
+        int los = Random.Range(1, 9);
 
 
-        if (i3 == 1)
+        if (los == 1)
             audio.PlayOneShot(sjump1);
         else
-            if (i3 == 2)
+            if (los == 2)
                 audio.PlayOneShot(sjump2);
             else
-                if (i3 == 3)
+                if (los == 3)
                     audio.PlayOneShot(sjump3);
                 else
-                    if (i3 == 4)
+                    if (los == 4)
                         audio.PlayOneShot(sjump4);
                     else
-                        if (i3 == 5)
+                        if (los == 5)
                             audio.PlayOneShot(sjump5);
                         else
-                            if (i3 == 6)
+                            if (los == 6)
                                 audio.PlayOneShot(sjump6);
                             else
-                                if (i3 == 7)
+                                if (los == 7)
                                     audio.PlayOneShot(sjump7);
                                 else
-                                    if (i3 == 8)
+                                    if (los == 8)
                                         audio.PlayOneShot(sjump8);
 
 
@@ -296,11 +282,8 @@ public class control : MonoBehaviour
     /// </summary>
     public System.Collections.IEnumerator czywysokiskok()
     {
-
-        bool x = true;
-
         // With megajump the check comes after 1 second instead of 2.
-        if (kasa.megajump == x)
+        if (kasa.megajump)
             yield return new WaitForSeconds(1);
         else
             yield return new WaitForSeconds(2);

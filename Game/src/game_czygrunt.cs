@@ -31,9 +31,6 @@ public class game_czygrunt : MonoBehaviour
 
     public void OnTriggerEnter(Collider other)
     {
-
-        bool x = true;
-
         // After a hit, landing no longer sets czygrunt or refills jumps, but leaving ground still
         // clears it.
         if (!biegnie.uderzyl)
@@ -42,7 +39,7 @@ public class game_czygrunt : MonoBehaviour
                 czygrunt = ++ilegrunt > 0;
                 StartCoroutine(niewiej());
                 // Refills to 2 jumps only with double jump; otherwise skokow keeps its value.
-                if (kasa.dublejump == x)
+                if (kasa.dublejump)
                     skokow = 2;
 
                 rekap.animation.Play("rekap_pokaz");
@@ -90,10 +87,8 @@ public class game_czygrunt : MonoBehaviour
 
     public System.Collections.IEnumerator niewiej()
     {
-        bool x = true;
-
         // Fades down ten times faster and stops near 0.03 rather than exactly 0.
-        while (wieje.audio.volume > 0.03f && czygrunt == x)
+        while (wieje.audio.volume > 0.03f && czygrunt)
         {
             wieje.audio.volume -= 0.02f;
             yield return new WaitForSeconds(0.01f);

@@ -19,13 +19,10 @@ public class game_czywysoko : MonoBehaviour
 
     public void OnTriggerEnter(Collider other)
     {
-
-        bool x = true;
-
         if (other.gameObject.tag == "grunt" || other.gameObject.tag == "schody")
         {
             // Clearing wysokiskok lets control start a high jump again.
-            if (control.wysokiskok == x)
+            if (control.wysokiskok)
             {
                 control.wysokiskok = false;
                 StartCoroutine(kamerastopskok());
@@ -59,12 +56,9 @@ public class game_czywysoko : MonoBehaviour
 
     public System.Collections.IEnumerator kamerastopskok()
     {
-
-        bool x = true;
-
         // If the start animation is still in its 0.5 s window, the stop waits so it is not cut
         // off.
-        if (control.czykameraskokczekaj == x)
+        if (control.czykameraskokczekaj)
             yield return new WaitForSeconds(0.5f);
 
         kameramegaskok.animation.Play("kameraskok_stop");

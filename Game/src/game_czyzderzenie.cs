@@ -213,9 +213,6 @@ public class game_czyzderzenie : MonoBehaviour
 		
 	public virtual IEnumerator koniec() { //coroutine
 	
-		// i is just true; the comparisons below test each done flag for true.
-		bool i = true;
-		
 		// CountPoints runs alongside this coroutine and waits its own 3 s before counting.
 		StartCoroutine_Auto(CountPoints());
 		
@@ -257,7 +254,7 @@ public class game_czyzderzenie : MonoBehaviour
 		// stays true until the next Start and blocks a second advance in the same run.
 		// SetIncreasing is set before the first yield, so a second koniec started in the meantime
 		// skips this block.
-		if(gmisje.done1 == i && gmisje.done2 == i && gmisje.done3 == i && !game_czyzderzenie.SetIncreased && !SetIncreasing)
+		if(gmisje.done1 && gmisje.done2 && gmisje.done3 && !game_czyzderzenie.SetIncreased && !SetIncreasing)
 		{
 			
 			SetIncreasing = true;
@@ -1207,11 +1204,9 @@ public class game_czyzderzenie : MonoBehaviour
 	
 	public virtual void  SaveRecords (){
 		
-		var i = true;
-		
 		// When a gmisje flag is true, the stored record is overwritten with this run's value.
-		if(gmisje.staryrecpktzal == i) PlayerPrefs.SetInt("recpoints", (liczpkt.dystans + kasa.fg) * gra_mnoznik.ile);
-		if(gmisje.staryrecdistzal == i) PlayerPrefs.SetInt("recdistance", liczpkt.dystans);
+		if(gmisje.staryrecpktzal) PlayerPrefs.SetInt("recpoints", (liczpkt.dystans + kasa.fg) * gra_mnoznik.ile);
+		if(gmisje.staryrecdistzal) PlayerPrefs.SetInt("recdistance", liczpkt.dystans);
 		
 		// The total distance grows on every call, whether or not a record was beaten.
 		PlayerPrefs.SetInt("recdistancetotal", PlayerPrefs.GetInt("recdistancetotal") + liczpkt.dystans);

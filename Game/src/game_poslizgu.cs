@@ -14,10 +14,9 @@ public class game_poslizgu : MonoBehaviour
 	}
 	
 	public virtual void OnTriggerExit (Collider other) {
-		bool i = true;
 		// Only an exit while control.slizga is still true restores the camera, slide state and
 		// colliders; leaving the zone after standing up changes nothing.
-		if (other.gameObject.tag == "rury" && control.slizga == i) {
+		if (other.gameObject.tag == "rury" && control.slizga) {
 			kamerapod.animation.Play("kamera_slizg_up");
 			control.slizga = false;
 			niewstawaj = false;

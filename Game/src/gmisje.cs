@@ -68,8 +68,6 @@ public class gmisje : MonoBehaviour
 	public AudioClip misjaokall;
 	public virtual IEnumerator Start()
 	{
-		bool x;
-		x = true;
 		zestaw = (byte)PlayerPrefs.GetInt("zestaw");
 		staryrecpkt = PlayerPrefs.GetInt("recpoints");
 		staryrecdist = PlayerPrefs.GetInt("recdistance");
@@ -356,7 +354,7 @@ public class gmisje : MonoBehaviour
 		// after the current one-second wait ends, so a mission can complete up to a second after
 		// its condition is met.
 		sprawdzaj = true;
-		while (sprawdzaj == x)
+		while (sprawdzaj)
 		{
 			// Checking once a second instead of every frame keeps PlayerPrefs writes and banner
 			// updates out of the per-frame cost.
@@ -373,12 +371,10 @@ public class gmisje : MonoBehaviour
 	/// </summary>
 	public virtual void dawaj()
 	{
-		bool x;
-		x = true;
 		// This test runs before the per-set checks. A set finished during this call therefore
 		// shows its end-of-set banner on the next tick. If all three were already done from saved
 		// progress, it shows on the first tick.
-		if (gmisje.done1 == x && gmisje.done2 == x && gmisje.done3 == x && !zwiekszono)
+		if (gmisje.done1 && gmisje.done2 && gmisje.done3 && !zwiekszono)
 		{
 			zwiekszono = true;
 			// For example, zestaw 7 shows "of SET 7".

@@ -42,9 +42,8 @@ public class pauza_menu : MonoBehaviour {
 	/// distance always accumulates, whether or not a record was set.
 	/// </summary>
 	public virtual void czyrekord (){
-	bool bydlo = true;
-	if(gmisje.staryrecpktzal == bydlo) PlayerPrefs.SetInt("recpoints",(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile);
-		if(gmisje.staryrecdistzal == bydlo) PlayerPrefs.SetInt("recdistance",liczpkt.dystans);
+	if(gmisje.staryrecpktzal) PlayerPrefs.SetInt("recpoints",(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile);
+		if(gmisje.staryrecdistzal) PlayerPrefs.SetInt("recdistance",liczpkt.dystans);
 		PlayerPrefs.SetInt("recdistancetotal",PlayerPrefs.GetInt("recdistancetotal")+liczpkt.dystans);
 	}
 	
@@ -53,8 +52,7 @@ public class pauza_menu : MonoBehaviour {
 	/// still false.
 	/// </summary>
 	public virtual void czyallmisjons (){
-	bool bydlo = true;
-	if(gmisje.done1 == bydlo && gmisje.done2 == bydlo && gmisje.done3 == bydlo && game_czyzderzenie.SetIncreased == false) PlayerPrefs.SetInt("zestaw",PlayerPrefs.GetInt("zestaw")+1);
+	if(gmisje.done1 && gmisje.done2 && gmisje.done3 && game_czyzderzenie.SetIncreased == false) PlayerPrefs.SetInt("zestaw",PlayerPrefs.GetInt("zestaw")+1);
 	}
 	
 }

@@ -39,9 +39,8 @@ public class pauza_restart : MonoBehaviour {
 	/// Points are (distance + fg) * multiplier. The total distance grows on every restart.
 	/// </summary>
 	public virtual void czyrekord (){
-	bool bydlo = true;
-	if(gmisje.staryrecpktzal == bydlo) PlayerPrefs.SetInt("recpoints",(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile);
-		if(gmisje.staryrecdistzal == bydlo) PlayerPrefs.SetInt("recdistance",liczpkt.dystans);
+	if(gmisje.staryrecpktzal) PlayerPrefs.SetInt("recpoints",(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile);
+		if(gmisje.staryrecdistzal) PlayerPrefs.SetInt("recdistance",liczpkt.dystans);
 		PlayerPrefs.SetInt("recdistancetotal",PlayerPrefs.GetInt("recdistancetotal")+liczpkt.dystans);
 	}
 	
@@ -49,8 +48,7 @@ public class pauza_restart : MonoBehaviour {
 	/// The set advances only if all three goals are done and "game_czyzderzenie.SetIncreased" is false.
 	/// </summary>
 	public virtual void czyallmisjons (){
-	bool bydlo = true;
-	if(gmisje.done1 == bydlo && gmisje.done2 == bydlo && gmisje.done3 == bydlo && game_czyzderzenie.SetIncreased == false) PlayerPrefs.SetInt("zestaw",PlayerPrefs.GetInt("zestaw")+1);
+	if(gmisje.done1 && gmisje.done2 && gmisje.done3 && game_czyzderzenie.SetIncreased == false) PlayerPrefs.SetInt("zestaw",PlayerPrefs.GetInt("zestaw")+1);
 	}
 	
 }
