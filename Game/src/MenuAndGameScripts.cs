@@ -447,8 +447,8 @@ public class menu_play : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject bandit;
     public virtual System.Collections.IEnumerator Start() {
         UnityEngine.PlayerPrefs.SetInt("restart", 0);
-        // -1 is Unity's SleepTimeout.NeverSleep, keeping the screen on during touch play.
-        UnityEngine.Screen.sleepTimeout = -1;
+        // Keeps the screen on during touch play.
+        UnityEngine.Screen.sleepTimeout = UnityEngine.SleepTimeout.NeverSleep;
         // The intro plays only on a fresh start, not on a return from the game-over screen, which
         // sets wylaczintro to 1.
         if (UnityEngine.PlayerPrefs.GetInt("wylaczintro") == 0) {
