@@ -5,7 +5,7 @@ using Xunit;
 // rest on.
 public class EndTests
 {
-	static int Points { get { return (liczpkt.dystans + kasa.fg) * gra_mnoznik.ile; } }
+	static int Points { get { return (liczpkt.dystans + kasa.hajs) * gra_mnoznik.ile; } }
 
 	[Fact]
 	public void MissionsAndRecordsFinishDuringARun()
@@ -100,7 +100,7 @@ public class EndTests
 	[Theory]
 	[InlineData(1, "1cl=1", "1a", "skoki", 9)]
 	[InlineData(1, "1cl=1", "1b", "dystans", 49)]
-	[InlineData(2, "2al=2 2cl=500", "2b", "fg", 29)]
+	[InlineData(2, "2al=2 2cl=500", "2b", "hajs", 29)]
 	[InlineData(3, "3bl=5", "3b", "gwiazdy", 4)]
 	[InlineData(4, "4al=1500", "4a", "dystans", 374)]
 	public void AMissionFinishesAtItsThresholdOnce(int set, string counters, string key, string progress, int below)
@@ -111,7 +111,7 @@ public class EndTests
 		{
 			if (progress == "skoki") gmisje.skoki = value;
 			if (progress == "dystans") liczpkt.dystans = value;
-			if (progress == "fg") kasa.fg = value;
+			if (progress == "hajs") kasa.hajs = value;
 			if (progress == "gwiazdy") gmisje.gwiazdy = value;
 			string printed = Play.Printed(missions.dawaj);
 			Assert.Equal(value > below ? 1 : 0, Play.Pref(key));

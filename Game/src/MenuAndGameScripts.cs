@@ -29,7 +29,7 @@ public class joy_kamera : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject zderzenie;
     [System.NonSerialized]
     public static bool slizga;
-    public control cos;
+    public control sterowanie;
     [System.NonSerialized]
     public static UnityEngine.Vector3 lastMousePosition;
     public virtual UnityEngine.Vector3 GetClampedMousePosition() {
@@ -67,27 +67,27 @@ public class joy_kamera : UnityEngine.MonoBehaviour {
                     // clears it on the next touch, so one swipe yields at most one action per
                     // direction check.
                     stop = true;
-                    cos = (control)joypole.GetComponent(typeof(control));
-                    cos.jump();
+                    sterowanie = (control)joypole.GetComponent(typeof(control));
+                    sterowanie.jump();
                 }
                 // Same normalised value as above; near the bottom of the box it exceeds 0.4 and a
                 // slide fires.
                 if (!(((position.y - minY) / (maxY - minY) - 0.5F) * -1 <= 0.4F)) {
                     stop = true;
-                    cos = (control)joypole.GetComponent(typeof(control));
-                    cos.slizg();
+                    sterowanie = (control)joypole.GetComponent(typeof(control));
+                    sterowanie.slizg();
                 }
                 // X is not negated: the left tenth of the box gives less than -0.4 and moves left,
                 // the right tenth moves right.
                 if (!((position.x - minX) / (maxX - minX) - 0.5F >= -0.4F)) {
                     stop = true;
-                    cos = (control)joypole.GetComponent(typeof(control));
-                    cos.dawejlewo();
+                    sterowanie = (control)joypole.GetComponent(typeof(control));
+                    sterowanie.dawejlewo();
                 }
                 if (!((position.x - minX) / (maxX - minX) - 0.5F <= 0.4F)) {
                     stop = true;
-                    cos = (control)joypole.GetComponent(typeof(control));
-                    cos.dawejprawo();
+                    sterowanie = (control)joypole.GetComponent(typeof(control));
+                    sterowanie.dawejprawo();
                 }
             }
         }
@@ -157,7 +157,7 @@ public class joy_pole : UnityEngine.MonoBehaviour {
 [System.Serializable]
 public class kasa : UnityEngine.MonoBehaviour {
     [System.NonSerialized]
-    public static int fg;
+    public static int hajs;
     public UnityEngine.GameObject ilekasy;
     public UnityEngine.AudioClip kasaaudio;
     public UnityEngine.AudioClip staraudio;
@@ -188,7 +188,7 @@ public class kasa : UnityEngine.MonoBehaviour {
     public UnityEngine.GameObject joyfly1;
     public UnityEngine.GameObject joyfly2;
     public virtual void Start() {
-        fg = 0;
+        hajs = 0;
         megaczas = 0;
         dubleczas = 0;
         jetczas = 0;
@@ -203,15 +203,15 @@ public class kasa : UnityEngine.MonoBehaviour {
         if (other.gameObject.tag == "kasa") {
             // While megajump is active each coin counts double, and each star gives 100 instead of
             // 50.
-            if (megajump) fg += 2; else fg++;
+            if (megajump) hajs += 2; else hajs++;
             UnityEngine.Object.Destroy(other.gameObject);
-            ilekasy.guiText.text = fg.ToString();
+            ilekasy.guiText.text = hajs.ToString();
             audio.PlayOneShot(kasaaudio);
         }
         if (other.gameObject.tag == "star") {
-            if (megajump) fg += 100; else fg += 50;
+            if (megajump) hajs += 100; else hajs += 50;
             UnityEngine.Object.Destroy(other.gameObject);
-            ilekasy.guiText.text = fg.ToString();
+            ilekasy.guiText.text = hajs.ToString();
             audio.PlayOneShot(staraudio);
             gmisje.gwiazdy++;
         }

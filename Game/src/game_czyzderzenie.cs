@@ -20,7 +20,7 @@ public class game_czyzderzenie : MonoBehaviour
 	public GameObject kamerabiegania;
 	public GameObject kamera;
 	
-	public float temp;
+	public float lastZ;
 	
 	public GameObject ResultsScreen;
 	public bool ResultsShown;
@@ -33,7 +33,7 @@ public class game_czyzderzenie : MonoBehaviour
 	public static bool SetIncreased;
 	public bool SetIncreasing;
 	
-	public bool ChangeGiven;
+	public bool RunSettled;
 	
 	public GameObject zestaw;
 	
@@ -67,10 +67,10 @@ public class game_czyzderzenie : MonoBehaviour
 	
 	public GameObject pauza_guzik;
 	
-	public AudioClip DuplicateSound1;
-	public AudioClip DuplicateSound2;
-	public AudioClip DuplicateSound3;
-	public AudioClip DuplicateSound4;
+	public AudioClip CrashSound1;
+	public AudioClip CrashSound2;
+	public AudioClip CrashSound3;
+	public AudioClip CrashSound4;
 	
 	/// <summary>
 	/// Static and cleared in Start. While it is set, collisions and the delayed results are
@@ -100,7 +100,7 @@ public class game_czyzderzenie : MonoBehaviour
 		SetIncreased = false;
 		SetIncreasing = false;
 			
-		ChangeGiven = false;
+		RunSettled = false;
 		
 		wychodze = false;
 		
@@ -185,12 +185,12 @@ public class game_czyzderzenie : MonoBehaviour
 	public virtual IEnumerator WatchForCrash() { //coroutine
 		while(!zderzenie)
 		{
-			temp = gracz.transform.position.z;
+			lastZ = gracz.transform.position.z;
 			yield return new WaitForSeconds(1);
 			// This is checked once per second. Moving forward less than 0.5 units in that second
 			// counts as a stall; for example, z going from 100.0 to 100.3 ends the run. A y below
 			// 0 counts as a fall.
-			if(!zderzenie && (gracz.transform.position.z - temp < 0.5f || gracz.transform.position.y < 0))
+			if(!zderzenie && (gracz.transform.position.z - lastZ < 0.5f || gracz.transform.position.y < 0))
 			{
 				biegnie.biegnij = false;
 				biegnie.uderzyl = true;
@@ -282,76 +282,76 @@ public class game_czyzderzenie : MonoBehaviour
 	public virtual void  ustawreszty (){
 		
 		// Only the first call in a run does anything. Both OnTriggerEnter and koniec call this,
-		// and ChangeGiven keeps the coins from being banked twice. Start clears the flag for the
+		// and RunSettled keeps the coins from being banked twice. Start clears the flag for the
 		// next run.
-		if(!ChangeGiven) {
-			ChangeGiven = true;
+		if(!RunSettled) {
+			RunSettled = true;
 			
-			PlayerPrefs.SetInt("bank",PlayerPrefs.GetInt("bank")+kasa.fg);
+			PlayerPrefs.SetInt("bank",PlayerPrefs.GetInt("bank")+kasa.hajs);
 			
 			// Each "<set><a|b|c>l" key holds what is left of a cumulative mission, so "2al" is set
 			// 2, mission a. Star missions lose this run's gwiazdy. Points missions lose this run's
-			// score, (dystans + fg) * ile; 120 m and 30 coins at x2 take 300 off. Counters of
+			// score, (dystans + hajs) * ile; 120 m and 30 coins at x2 take 300 off. Counters of
 			// finished missions are not touched, and nothing stops a counter going below zero. A
 			// set with no branch here only banks coins.
 			var zestaw = PlayerPrefs.GetInt("zestaw");
 			
 			if(zestaw == 2) {
 				if(!gmisje.done1) PlayerPrefs.SetInt("2al",PlayerPrefs.GetInt("2al")-gmisje.gwiazdy);
-				if(!gmisje.done3) PlayerPrefs.SetInt("2cl",PlayerPrefs.GetInt("2cl")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done3) PlayerPrefs.SetInt("2cl",PlayerPrefs.GetInt("2cl")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			else if(zestaw == 3) {
 				if(!gmisje.done2) PlayerPrefs.SetInt("3bl",PlayerPrefs.GetInt("3bl")-gmisje.gwiazdy);
 			}
 			else if(zestaw == 4) {
-				if(!gmisje.done1) PlayerPrefs.SetInt("4al",PlayerPrefs.GetInt("4al")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done1) PlayerPrefs.SetInt("4al",PlayerPrefs.GetInt("4al")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			else if(zestaw == 5) {
 				if(!gmisje.done2) PlayerPrefs.SetInt("5bl",PlayerPrefs.GetInt("5bl")-gmisje.gwiazdy);
 			}
 			else if(zestaw == 6) {
-				if(!gmisje.done3) PlayerPrefs.SetInt("6cl",PlayerPrefs.GetInt("6cl")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done3) PlayerPrefs.SetInt("6cl",PlayerPrefs.GetInt("6cl")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			else if(zestaw == 7) {
 				if(!gmisje.done1) PlayerPrefs.SetInt("7al",PlayerPrefs.GetInt("7al")-gmisje.gwiazdy);
 			}
 			else if(zestaw == 8) {
-				if(!gmisje.done2) PlayerPrefs.SetInt("8bl",PlayerPrefs.GetInt("8bl")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done2) PlayerPrefs.SetInt("8bl",PlayerPrefs.GetInt("8bl")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 				if(!gmisje.done3) PlayerPrefs.SetInt("8cl",PlayerPrefs.GetInt("8cl")-gmisje.gwiazdy);
 			}
 			else if(zestaw == 10) {
 				if(!gmisje.done1) PlayerPrefs.SetInt("10al",PlayerPrefs.GetInt("10al")-gmisje.gwiazdy);
 			}
 			else if(zestaw == 11) {
-				if(!gmisje.done2) PlayerPrefs.SetInt("11bl",PlayerPrefs.GetInt("11bl")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done2) PlayerPrefs.SetInt("11bl",PlayerPrefs.GetInt("11bl")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			else if(zestaw == 12) {
 				if(!gmisje.done1) PlayerPrefs.SetInt("12al",PlayerPrefs.GetInt("12al")-gmisje.gwiazdy);
-				if(!gmisje.done3) PlayerPrefs.SetInt("12cl",PlayerPrefs.GetInt("12cl")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done3) PlayerPrefs.SetInt("12cl",PlayerPrefs.GetInt("12cl")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			else if(zestaw == 13) {
 				if(!gmisje.done2) PlayerPrefs.SetInt("13bl",PlayerPrefs.GetInt("13bl")-gmisje.gwiazdy);
 			}
 			else if(zestaw == 14) {
-				if(!gmisje.done1) PlayerPrefs.SetInt("14al",PlayerPrefs.GetInt("14al")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done1) PlayerPrefs.SetInt("14al",PlayerPrefs.GetInt("14al")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			else if(zestaw == 15) {
 				if(!gmisje.done1) PlayerPrefs.SetInt("15al",PlayerPrefs.GetInt("15al")-gmisje.gwiazdy);
-				if(!gmisje.done3) PlayerPrefs.SetInt("15cl",PlayerPrefs.GetInt("15cl")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done3) PlayerPrefs.SetInt("15cl",PlayerPrefs.GetInt("15cl")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			else if(zestaw == 16) {
 				if(!gmisje.done2) PlayerPrefs.SetInt("16bl",PlayerPrefs.GetInt("16bl")-gmisje.gwiazdy);
 			}
 			else if(zestaw == 17) {
-				if(!gmisje.done1) PlayerPrefs.SetInt("17al",PlayerPrefs.GetInt("17al")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done1) PlayerPrefs.SetInt("17al",PlayerPrefs.GetInt("17al")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			else if(zestaw == 18) {
 				if(!gmisje.done1) PlayerPrefs.SetInt("18al",PlayerPrefs.GetInt("18al")-gmisje.gwiazdy);
-				if(!gmisje.done3) PlayerPrefs.SetInt("18cl",PlayerPrefs.GetInt("18cl")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done3) PlayerPrefs.SetInt("18cl",PlayerPrefs.GetInt("18cl")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			else if(zestaw == 20) {
 				if(!gmisje.done1) PlayerPrefs.SetInt("20al",PlayerPrefs.GetInt("20al")-gmisje.gwiazdy);
-				if(!gmisje.done2) PlayerPrefs.SetInt("20bl",PlayerPrefs.GetInt("20bl")-(liczpkt.dystans+kasa.fg)*gra_mnoznik.ile);
+				if(!gmisje.done2) PlayerPrefs.SetInt("20bl",PlayerPrefs.GetInt("20bl")-(liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile);
 			}
 			
 			
@@ -1187,11 +1187,11 @@ public class game_czyzderzenie : MonoBehaviour
 		
 		// The target is recomputed on every step from the same score formula used for records and
 		// mission counters.
-		while(pktrobocze < (liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)
+		while(pktrobocze < (liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)
 		{
 			// The step is 10 while 11 or more remain, then 1, so the count never passes the
 			// target. With a target of 25 it goes 10, 20, 21 and so on up to 25.
-			if( ((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)-pktrobocze < 11) pktrobocze++;
+			if( ((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)-pktrobocze < 11) pktrobocze++;
 			else pktrobocze += 10;
 			totalpkt.guiText.text = pktrobocze.ToString();
 			audio.PlayOneShot(audiopkt);
@@ -1205,7 +1205,7 @@ public class game_czyzderzenie : MonoBehaviour
 	public virtual void  SaveRecords (){
 		
 		// When a gmisje flag is true, the stored record is overwritten with this run's value.
-		if(gmisje.staryrecpktzal) PlayerPrefs.SetInt("recpoints", (liczpkt.dystans + kasa.fg) * gra_mnoznik.ile);
+		if(gmisje.staryrecpktzal) PlayerPrefs.SetInt("recpoints", (liczpkt.dystans + kasa.hajs) * gra_mnoznik.ile);
 		if(gmisje.staryrecdistzal) PlayerPrefs.SetInt("recdistance", liczpkt.dystans);
 		
 		// The total distance grows on every call, whether or not a record was beaten.
@@ -1220,10 +1220,10 @@ public class game_czyzderzenie : MonoBehaviour
 		var i = Random.Range(1,5);
 		
 			
-		if(i==1) 	audio.PlayOneShot(DuplicateSound1);
-		else if(i==2) 	audio.PlayOneShot(DuplicateSound2);
-		else if(i==3)	audio.PlayOneShot(DuplicateSound3);
-		else if(i==4)	audio.PlayOneShot(DuplicateSound4);
+		if(i==1) 	audio.PlayOneShot(CrashSound1);
+		else if(i==2) 	audio.PlayOneShot(CrashSound2);
+		else if(i==3)	audio.PlayOneShot(CrashSound3);
+		else if(i==4)	audio.PlayOneShot(CrashSound4);
 				   
 	}//end of PlayRandomSound()
 	

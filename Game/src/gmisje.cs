@@ -438,7 +438,7 @@ public class gmisje : MonoBehaviour
 			}
 
 			//2
-			if (!gmisje.done2 && kasa.fg>=30)
+			if (!gmisje.done2 && kasa.hajs>=30)
 			{
 				gmisje.done2 = true;
 				mzakonczona_co.guiText.text = "'Get 30$ in one run'";
@@ -448,7 +448,7 @@ public class gmisje : MonoBehaviour
 			}
 
 			//3
-			if (!gmisje.done3 && left3-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if (!gmisje.done3 && left3-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done3 = true;
 				mzakonczona_co.guiText.text = "'Get 500points'";
@@ -495,7 +495,7 @@ public class gmisje : MonoBehaviour
 			
 			
 			//1
-			if (!gmisje.done1 && left1-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if (!gmisje.done1 && left1-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done1 = true;
 				mzakonczona_co.guiText.text = "'Get 1500points'";
@@ -505,7 +505,7 @@ public class gmisje : MonoBehaviour
 			}
 
 			//2
-			if (!gmisje.done2 && kasa.fg>=60)
+			if (!gmisje.done2 && kasa.hajs>=60)
 			{
 				gmisje.done2 = true;
 				mzakonczona_co.guiText.text = "'Get 60$ in one run'";
@@ -549,7 +549,7 @@ public class gmisje : MonoBehaviour
 			}
 			
 			//3
-			if (!gmisje.done3 && kasa.fg>=100)
+			if (!gmisje.done3 && kasa.hajs>=100)
 			{
 				gmisje.done3 = true;
 				mzakonczona_co.guiText.text = "'Get 100$ in one run'";
@@ -583,7 +583,7 @@ public class gmisje : MonoBehaviour
 			}
 
 			//3
-			if(!gmisje.done3 && left3-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if(!gmisje.done3 && left3-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done3=true;
 				mzakonczona_co.guiText.text = "'Get 6000points'";
@@ -607,7 +607,7 @@ public class gmisje : MonoBehaviour
 			}
 		
 			//2
-			if (!gmisje.done2 && kasa.fg>=150)
+			if (!gmisje.done2 && kasa.hajs>=150)
 			{
 				gmisje.done2 = true;
 				mzakonczona_co.guiText.text = "'Get 150$ in one run'";
@@ -641,7 +641,7 @@ public class gmisje : MonoBehaviour
 			}
 
 			//2
-			if(!gmisje.done2 && left2-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if(!gmisje.done2 && left2-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done2=true;
 				mzakonczona_co.guiText.text = "'Get 10000points'";
@@ -665,7 +665,7 @@ public class gmisje : MonoBehaviour
 			
 			
 			//1
-			if (!gmisje.done1 && kasa.fg>=200)
+			if (!gmisje.done1 && kasa.hajs>=200)
 			{
 				gmisje.done1 = true;
 				mzakonczona_co.guiText.text = "'Get 200$ in one run'";
@@ -709,7 +709,7 @@ public class gmisje : MonoBehaviour
 			}
 		
 			//2
-			if (!gmisje.done2 && kasa.fg>=250)
+			if (!gmisje.done2 && kasa.hajs>=250)
 			{
 				gmisje.done2 = true;
 				mzakonczona_co.guiText.text = "'Get 250$ in one run'";
@@ -743,7 +743,7 @@ public class gmisje : MonoBehaviour
 			}
 		
 			//2
-			if(!gmisje.done2 &&  left2-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if(!gmisje.done2 &&  left2-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done2 = true;
 				mzakonczona_co.guiText.text = "'Get 15000points'";
@@ -786,7 +786,7 @@ public class gmisje : MonoBehaviour
 			}
 			
 			//3
-			if(!gmisje.done3 && left3-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if(!gmisje.done3 && left3-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done3=true;
 				mzakonczona_co.guiText.text = "'Get 20000points'";
@@ -834,7 +834,7 @@ public class gmisje : MonoBehaviour
 			
 			
 			//1
-			if(!gmisje.done1 && left1-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if(!gmisje.done1 && left1-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done1=true;
 				mzakonczona_co.guiText.text = "'Get 30000points'";
@@ -844,7 +844,7 @@ public class gmisje : MonoBehaviour
 			}
 
 			//2
-			if (!gmisje.done2 && kasa.fg>=400)
+			if (!gmisje.done2 && kasa.hajs>=400)
 			{
 				gmisje.done2 = true;
 				mzakonczona_co.guiText.text = "'Get 400$ in one run'";
@@ -889,7 +889,7 @@ public class gmisje : MonoBehaviour
 		
 			
 			//3
-			if(!gmisje.done3 && left3-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if(!gmisje.done3 && left3-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done3=true;
 				mzakonczona_co.guiText.text = "'Get 50000points'";
@@ -922,7 +922,7 @@ public class gmisje : MonoBehaviour
 			}
 		
 			//3
-			if (!gmisje.done3 && kasa.fg>=500)
+			if (!gmisje.done3 && kasa.hajs>=500)
 			{
 				gmisje.done3 = true;
 				mzakonczona_co.guiText.text = "'Get 500$ in one run'";
@@ -936,7 +936,7 @@ public class gmisje : MonoBehaviour
 			
 		
 			//1
-			if(!gmisje.done1 && left1-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if(!gmisje.done1 && left1-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done1=true;
 				mzakonczona_co.guiText.text = "'Get 80000points'";
@@ -979,7 +979,7 @@ public class gmisje : MonoBehaviour
 			}
 		
 			//2
-			if (!gmisje.done2 && kasa.fg>=600)
+			if (!gmisje.done2 && kasa.hajs>=600)
 			{
 				gmisje.done2 = true;
 				mzakonczona_co.guiText.text = "'Get 600$ in one run'";
@@ -989,7 +989,7 @@ public class gmisje : MonoBehaviour
 			}
 		
 			//3
-			if (!gmisje.done3 && left3-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if (!gmisje.done3 && left3-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done3 = true;
 				mzakonczona_co.guiText.text = "'Get 120000points'";
@@ -1023,7 +1023,7 @@ public class gmisje : MonoBehaviour
 			}
 		
 			//3
-			if (!gmisje.done3 && kasa.fg>=800)
+			if (!gmisje.done3 && kasa.hajs>=800)
 			{
 				gmisje.done3 = true;
 				mzakonczona_co.guiText.text = "'Get 800$ in one run'";
@@ -1047,7 +1047,7 @@ public class gmisje : MonoBehaviour
 			}
 		
 			//2
-			if(!gmisje.done2 && left2-((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile)<=0)
+			if(!gmisje.done2 && left2-((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile)<=0)
 			{
 				gmisje.done2=true;
 				mzakonczona_co.guiText.text = "'Get 1000000points'";
@@ -1068,8 +1068,8 @@ public class gmisje : MonoBehaviour
 		}
 		
 		// The current score is compared with the record loaded at Start. For example, dystans 200,
-		// fg 50 and ile 2 give 500 points, which beats an old record of 480.
-		if ((liczpkt.dystans+kasa.fg)*gra_mnoznik.ile>staryrecpkt && !staryrecpktzal)
+		// hajs 50 and ile 2 give 500 points, which beats an old record of 480.
+		if ((liczpkt.dystans+kasa.hajs)*gra_mnoznik.ile>staryrecpkt && !staryrecpktzal)
 		{
 			// The flag is set before the coroutine starts, so the next tick cannot start a second
 			// banner while this one is still showing.

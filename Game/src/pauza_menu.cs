@@ -38,11 +38,11 @@ public class pauza_menu : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Points are (distance + fg) * multiplier, for example (120 + 30) * 2 = 300. The total
+	/// Points are (distance + hajs) * multiplier, for example (120 + 30) * 2 = 300. The total
 	/// distance always accumulates, whether or not a record was set.
 	/// </summary>
 	public virtual void czyrekord (){
-	if(gmisje.staryrecpktzal) PlayerPrefs.SetInt("recpoints",(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile);
+	if(gmisje.staryrecpktzal) PlayerPrefs.SetInt("recpoints",(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile);
 		if(gmisje.staryrecdistzal) PlayerPrefs.SetInt("recdistance",liczpkt.dystans);
 		PlayerPrefs.SetInt("recdistancetotal",PlayerPrefs.GetInt("recdistancetotal")+liczpkt.dystans);
 	}

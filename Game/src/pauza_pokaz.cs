@@ -50,44 +50,44 @@ public class pauza_pokaz : MonoBehaviour {
 			if(gmisje.done3 == false) left3.guiText.text = (PlayerPrefs.GetInt("1cl")-gmisje.gwiazdy).ToString();
 		}else if(zest == 2){
 			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("2al")-gmisje.gwiazdy).ToString();
-			if(gmisje.done3 == false) left3.guiText.text =(PlayerPrefs.GetInt("2cl")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+			if(gmisje.done3 == false) left3.guiText.text =(PlayerPrefs.GetInt("2cl")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		}else if(zest == 3){
 			if(gmisje.done2 == false) left2.guiText.text = (PlayerPrefs.GetInt("3bl")-gmisje.gwiazdy).ToString();
 		}else if(zest == 4){
-			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("4al")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("4al")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		}else if(zest == 5){
 			if(gmisje.done2 == false) left2.guiText.text = (PlayerPrefs.GetInt("5bl")-gmisje.gwiazdy).ToString();
 		}else if(zest == 6){
-			if(gmisje.done3 == false) left3.guiText.text = (PlayerPrefs.GetInt("6cl")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+			if(gmisje.done3 == false) left3.guiText.text = (PlayerPrefs.GetInt("6cl")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		}else if(zest == 7){
 			if(gmisje.done1 == false)  left1.guiText.text = (PlayerPrefs.GetInt("7al")-gmisje.gwiazdy).ToString();
 		}else if(zest == 8){
-			if(gmisje.done2 == false) left2.guiText.text = (PlayerPrefs.GetInt("8bl")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+			if(gmisje.done2 == false) left2.guiText.text = (PlayerPrefs.GetInt("8bl")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 			if(gmisje.done3 == false) left3.guiText.text =(PlayerPrefs.GetInt("8cl")-gmisje.gwiazdy).ToString();
 		}else if(zest == 10){
 			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("10al")-gmisje.gwiazdy).ToString();
 		}else if(zest == 11){
-		if(gmisje.done2 == false) left2.guiText.text = (PlayerPrefs.GetInt("11bl")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+		if(gmisje.done2 == false) left2.guiText.text = (PlayerPrefs.GetInt("11bl")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		}else if(zest == 12){
 			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("12al")-gmisje.gwiazdy).ToString();
-			if(gmisje.done3 == false) left3.guiText.text = (PlayerPrefs.GetInt("12cl")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+			if(gmisje.done3 == false) left3.guiText.text = (PlayerPrefs.GetInt("12cl")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		}else if(zest == 13){
 			if(gmisje.done2 == false) left2.guiText.text =(PlayerPrefs.GetInt("13bl")-gmisje.gwiazdy).ToString();
 		}else if(zest == 14){
-			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("14al")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("14al")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		}else if(zest == 15){
 		if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("15al")-gmisje.gwiazdy).ToString();
-		if(gmisje.done3 == false) left3.guiText.text = (PlayerPrefs.GetInt("15cl")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+		if(gmisje.done3 == false) left3.guiText.text = (PlayerPrefs.GetInt("15cl")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		}else if(zest == 16){
 			if(gmisje.done2 == false) left2.guiText.text = (PlayerPrefs.GetInt("16bl")-gmisje.gwiazdy).ToString();
 		}else if(zest == 17){
-			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("17al")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("17al")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		}else if(zest == 18){
 			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("18al")-gmisje.gwiazdy).ToString();
-			if(gmisje.done3 == false) left3.guiText.text = (PlayerPrefs.GetInt("18cl")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+			if(gmisje.done3 == false) left3.guiText.text = (PlayerPrefs.GetInt("18cl")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		}else if(zest == 20){
 			if(gmisje.done1 == false) left1.guiText.text = (PlayerPrefs.GetInt("20al")-gmisje.gwiazdy).ToString();
-			if(gmisje.done2 == false) left2.guiText.text = (PlayerPrefs.GetInt("20bl")-(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile).ToString();
+			if(gmisje.done2 == false) left2.guiText.text = (PlayerPrefs.GetInt("20bl")-(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile).ToString();
 		};
 	}
 }

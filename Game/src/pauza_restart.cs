@@ -36,10 +36,10 @@ public class pauza_restart : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Points are (distance + fg) * multiplier. The total distance grows on every restart.
+	/// Points are (distance + hajs) * multiplier. The total distance grows on every restart.
 	/// </summary>
 	public virtual void czyrekord (){
-	if(gmisje.staryrecpktzal) PlayerPrefs.SetInt("recpoints",(liczpkt.dystans + kasa.fg)*gra_mnoznik.ile);
+	if(gmisje.staryrecpktzal) PlayerPrefs.SetInt("recpoints",(liczpkt.dystans + kasa.hajs)*gra_mnoznik.ile);
 		if(gmisje.staryrecdistzal) PlayerPrefs.SetInt("recdistance",liczpkt.dystans);
 		PlayerPrefs.SetInt("recdistancetotal",PlayerPrefs.GetInt("recdistancetotal")+liczpkt.dystans);
 	}
