@@ -1,8 +1,8 @@
 using UnityEngine;
 using Xunit;
 
-// Level 1: jobs 17 to 19 (missions in a run, crash and results, pause), then the rules that they
-// rest on.
+// Level 1, the game (missions in a run, crash and results, pause), then the rules that they rest
+// on.
 public class EndTests
 {
 	static int Points { get { return (liczpkt.dystans + kasa.hajs) * gra_mnoznik.ile; } }

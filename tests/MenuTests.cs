@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Level 0: jobs 1 to 11, then the rules that they rest on.
+// Level 0, the menu: each of its screens and buttons, then the rules that they rest on.
 public class MenuTests
 {
 	[Fact]

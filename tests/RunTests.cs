@@ -2,7 +2,7 @@ using System.Linq;
 using UnityEngine;
 using Xunit;
 
-// Level 1: jobs 12 to 16 (the run, the city, touch controls, ground and camera, pick-ups), then the
+// Level 1, the game (the run, the city, touch controls, ground and camera, pick-ups), then the
 // rules that they rest on.
 public class RunTests
 {
