@@ -6,9 +6,9 @@ public class ingameplus : MonoBehaviour {
 	
 	// Use this for initialization
 	public void Start () {
-		StartCoroutine(elo());
+		StartCoroutine(loguj());
 	}
-	IEnumerator elo(){
+	IEnumerator loguj(){
 	zestaw = PlayerPrefs.GetInt("zestaw");
 	// Fires once, 300 s (5 min) after Start, and is lost if this object is destroyed first.
 	yield return new WaitForSeconds(300.0f);

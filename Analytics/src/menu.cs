@@ -6,9 +6,9 @@ public class menu : MonoBehaviour {
 	
 	// Use this for initialization
 	public void Start () {
-		StartCoroutine(elo());
+		StartCoroutine(loguj());
 	}
-	IEnumerator elo(){
+	IEnumerator loguj(){
 	zestaw = PlayerPrefs.GetInt("zestaw");
 	// Waits 2 s for the analytics instance to appear.
 	yield return new WaitForSeconds(2f);
